@@ -1,0 +1,9 @@
+namespace EngineRoom.Devices
+{
+    public interface IDevice
+    {
+        string Name { get; }
+
+        void Connect();
+    }
+}

@@ -1,0 +1,6 @@
+namespace EngineRoom.Plugins
+{
+    public class PluginService
+    {
+    }
+}

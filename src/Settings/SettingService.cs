@@ -1,0 +1,6 @@
+namespace EngineRoom.Settings
+{
+    public class SettingService
+    {
+    }
+}
