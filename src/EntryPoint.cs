@@ -106,8 +106,8 @@ namespace EngineRoom
 
             // The device is looked up by the name "DoFROV" from the registry, not by the instance
             // created in InitializeDevices.
-            IDevice ROVDevice = deviceService.GetDevice("DoFROV");
-            windowService.MainWindow.DataContext = ROVDevice;
+            IDevice rovDevice = deviceService.GetDevice("DoFROV");
+            windowService.MainWindow.DataContext = rovDevice;
             // Run blocks on the WPF dispatcher loop until the main window closes, so the unload
             // and exit code in Execute only follow a closed window.
             Application.Current.Run(windowService.MainWindow);
