@@ -21,9 +21,7 @@ namespace EngineRoom
             EntryPoint entryPoint = new EntryPoint();
 
             //main loop assumes plugin initializes
-            int result = entryPoint.Execute();
-
-            return result;
+            return entryPoint.Execute();
         }
 
         public int Execute()
