@@ -73,7 +73,7 @@ namespace EngineRoom
 
             if (deviceService == null) return false;
 
-            IDevice rovDevice = new ROVDevice();
+            ROVDevice rovDevice = new ROVDevice();
             deviceService.RegisterDevice(rovDevice);
             rovDevice.Connect();
 
@@ -85,7 +85,7 @@ namespace EngineRoom
 
             // The device is connected before gamepad control is attached, so input goes to a live
             // device.
-            controllerService.AttachController(rovDevice as ROVDevice);
+            controllerService.AttachController(rovDevice);
 
             return true;
         }
