@@ -6,12 +6,12 @@ static char last[16];
 
 void SetState(const void *state)
 {
-    memcpy(last, state, 16);
+    memcpy(last, state, sizeof last);
 }
 
 int XInputGetState(int user, void *state)
 {
     if (user != 0) return 1167;
-    memcpy(state, last, 16);
+    memcpy(state, last, sizeof last);
     return 0;
 }

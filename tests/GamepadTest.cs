@@ -22,7 +22,7 @@ namespace EngineRoom.Tests
             Engineering.ServiceManager.LoadService(new ControllerService());
             Engineering.GetService<DeviceService>().RegisterDevice(new ROVDevice());
             ROVDevice rov = (ROVDevice)Engineering.GetService<DeviceService>().GetDevice("DoFROV");
-            XInputState state = new XInputState { ThumbLY = 32767, ThumbRX = -32767 };
+            XInputState state = new XInputState { ThumbLY = short.MaxValue, ThumbRX = -short.MaxValue };
             SetState(ref state);
             Engineering.GetService<ControllerService>().AttachController(rov);
 
